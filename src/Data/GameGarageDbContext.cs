@@ -11,6 +11,12 @@ namespace GameGarage.Data
 	{
 		public DbSet<Score> Scores { get; set; } = default!;
 
+		// SQLite stands in for SQL Server: the context is created without options, so it configures itself
+		protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
+		{
+			optionsBuilder.UseSqlite("Data Source=GameGarage.db");
+		}
+
 		protected override void OnModelCreating(ModelBuilder modelBuilder)
 		{
 			base.OnModelCreating(modelBuilder);

@@ -61,12 +61,12 @@ namespace GameGarage.Pages.BrickBreaker
             //Create a scroe with selected name and score
             var score = new Score()
             {
-                playerName = Input.PlayerName,
+                PlayerName = Input.PlayerName,
                 score = Input.score
             };
 
             // The context lives only for this request and is disposed when the block ends.
-            using (var dbContext = new ApplicationDbContext())
+            using (var dbContext = new GameGarageDbContext())
             {
                 //Add score to data base and save db
                 dbContext.Scores.Add(score);
