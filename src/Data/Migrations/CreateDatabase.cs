@@ -23,7 +23,7 @@ namespace GameGarage.Data.Migrations
                     Id = table.Column<int>(type: "int", nullable: false)
                         .Annotation("SqlServer:Identity", "1, 1"),
                     PlayerName = table.Column<string>(type: "nvarchar(25)", maxLength: 25, nullable: false),
-                    Values = table.Column<int>(type: "int", nullable: false)
+                    score = table.Column<int>(type: "int", nullable: false)
                 },
                 constraints: table =>
                 {

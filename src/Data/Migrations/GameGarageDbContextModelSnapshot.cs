@@ -24,7 +24,7 @@ namespace GameGarage.Data.Migrations
 
             // The entity is named by its full type name as a string, and its columns match the
             // CreateDatabase migration: identity Id, required nvarchar(25) PlayerName and int
-            // Values.
+            // score.
             modelBuilder.Entity("GameGarage.Models.Score", b =>
                 {
                     b.Property<int>("Id")
@@ -37,7 +37,7 @@ namespace GameGarage.Data.Migrations
                         .HasColumnType("nvarchar(25)")
                         .HasMaxLength(25);
 
-                    b.Property<int>("Values")
+                    b.Property<int>("score")
                         .HasColumnType("int");
 
                     b.HasKey("Id");
